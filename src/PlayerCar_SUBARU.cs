@@ -1293,8 +1293,8 @@ public class PlayerCar_SUBARU : MonoBehaviour
 			// moment of crossing.
 			if (Point4 != 1)
 			{
-			  // startTime is static and is not set in this class. The lap time counts from
-			  // whatever value it holds.
+			  // startTime is static and is set by the track's checkpoint 1 (JCheckPoint) as the
+			  // car passes it.
 			  LapTime = Time.time - startTime;
 			}
 			
