@@ -31,6 +31,15 @@ static class Play
 		return new Host(screen);
 	}
 
+	/// <summary>A first start with the rate prompt answered Later: the stage screen's info.</summary>
+	public static Host StageScreen()
+	{
+		Host host = Start();
+		Do(host, "frames 1");
+		Tap(host, "ButtonLaterTexture");
+		return host;
+	}
+
 	/// <summary>A new game straight into the race on stage 1.</summary>
 	public static Host Race()
 	{

@@ -171,9 +171,7 @@ public class RaceTests
 	[Fact]
 	public void FinishSavesTheRecordPaysAndOffersTheNextStage()
 	{
-		Host host = Play.Start();
-		Play.Do(host, "frames 1");
-		Play.Tap(host, "ButtonLaterTexture");
+		Host host = Play.StageScreen();
 		Play.Tap(host, "ButtonRaceTexture");
 		string screen = Play.Do(host, "key up", "wheels 200 2000", "pass 1", "frames 500", "pass 2", "pass 3", "pass 4", "frames 1");
 		Assert.Contains("\"+ Cr 750\"", screen);
@@ -225,10 +223,11 @@ public class RaceTests
 		Host host = Play.Race();
 		ArrowUP.PressUP = 1;
 		ArrowLEFT.PressLEFT = 1;
+		ArrowRIGHT.PressRIGHT = 1;
 		Play.Do(host, "key down", "frames 1");
 		Assert.Equal(new float[] { 0, 1, 0, 0 }, new[] { host.car.UP, host.car.DOWN, host.car.LEFT, host.car.RIGHT });
 		Play.Do(host, "release down", "frames 1");
-		Assert.Equal(new float[] { 1, 0, 1, 0 }, new[] { host.car.UP, host.car.DOWN, host.car.LEFT, host.car.RIGHT });
+		Assert.Equal(new float[] { 1, 0, 1, 1 }, new[] { host.car.UP, host.car.DOWN, host.car.LEFT, host.car.RIGHT });
 	}
 
 	[Fact]

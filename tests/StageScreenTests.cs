@@ -43,9 +43,8 @@ public class StageScreenTests
 	[Fact]
 	public void StageInfoShowsTheBestTimesTheUnlockTimeAndTheMedals()
 	{
-		Host host = Play.Start();
-		Play.Do(host, "frames 1");
-		string screen = Play.Tap(host, "ButtonLaterTexture");
+		Host host = Play.StageScreen();
+		string screen = Play.screen.ToString();
 		Assert.Contains("RecorText1: Best time 1:  --:--.--", screen);
 		Assert.Contains("RecorText3: Beat Time ->  01:30.00 to UNLOCK next Stage", screen);
 		Assert.True(Play.Drawn("YouWin1osTexture  01:26.00"));
@@ -85,9 +84,7 @@ public class StageScreenTests
 	[Fact]
 	public void RacePlaysTheSoundAndLoadsTheStageOrSceneTwoBeyondTheOpenOnes()
 	{
-		Host host = Play.Start();
-		Play.Do(host, "frames 1");
-		Play.Tap(host, "ButtonLaterTexture");
+		Host host = Play.StageScreen();
 		AudioSource sound = host.objects[0].GetComponent<AudioSource>();
 		string screen = Play.Tap(host, "ButtonRaceTexture");
 		Assert.True(sound.isPlaying);
@@ -105,9 +102,7 @@ public class StageScreenTests
 	[Fact]
 	public void CancelPlaysTheSoundAndLoadsSceneEight()
 	{
-		Host host = Play.Start();
-		Play.Do(host, "frames 1");
-		Play.Tap(host, "ButtonLaterTexture");
+		Host host = Play.StageScreen();
 		AudioSource sound = host.objects[0].GetComponent<AudioSource>();
 		Assert.Contains("load 8", Play.Tap(host, "ButtonCancelTexture"));
 		Assert.True(sound.isPlaying);
