@@ -18,11 +18,14 @@ namespace UnityEngine
 		public static void Destroy(Object obj)
 		{
 			if (obj == null) return;
-			obj.destroyed = true;
 			GameObject gameObject = obj as GameObject;
-			if ((object)gameObject == null) return;
-			GameObject.live.Remove(gameObject);
-			foreach (Component component in gameObject.components) component.destroyed = true;
+			if ((object)gameObject != null)
+			{
+				// Removed while still alive: Equals, like ==, matches any two destroyed objects.
+				GameObject.live.Remove(gameObject);
+				foreach (Component component in gameObject.components) component.destroyed = true;
+			}
+			obj.destroyed = true;
 		}
 
 		public static bool operator ==(Object a, Object b)
