@@ -1,7 +1,7 @@
 // The project's start: a small console host that does the engine's part for the game's scripts,
 // on the stand-in engine in stubs/. It builds each scene's objects, runs the scripts' Awake,
-// Start, FixedUpdate, Update and OnGUI, feeds taps, keys, wheel contacts and checkpoints from
-// standard input, and prints the screen.
+// Start, FixedUpdate, Update and OnGUI, feeds taps, touches, keys, wheel contacts and
+// checkpoints from standard input, and prints the screen.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,6 +13,9 @@ public class Host
 {
 	static Type[] assets = { typeof(Texture), typeof(GUISkin), typeof(Font), typeof(Material), typeof(AudioClip) };
 	static string[] keys = { "up", "down", "left", "right" };
+	static Type[] arrows = { typeof(ArrowLEFT), typeof(ArrowRIGHT), typeof(ArrowDOWN), typeof(ArrowUP), typeof(ArrowNitro) };
+	/// <summary>The arrows' images on the 800 x 480 screen, in pixels from the bottom-left corner.</summary>
+	static Rect[] arrowPlaces = { new Rect(10, 20, 80, 80), new Rect(100, 20, 80, 80), new Rect(620, 20, 80, 80), new Rect(710, 20, 80, 80), new Rect(710, 110, 80, 80) };
 
 	public List<GameObject> objects = new List<GameObject>();
 	/// <summary>The car in a race scene, else null.</summary>
@@ -38,12 +41,14 @@ public class Host
 		Time.time = 0;
 		Time.timeScale = 1;
 		Input.held.Clear();
+		Input.touches.Clear();
 		LoadScene(1);
 	}
 
 	/// <summary>
 	/// Destroys the objects of the scene before, creates those of the new one and runs Awake, then
-	/// Start, on its scripts. Scene 1 is the stage screen, 10 to 30 a stage's track.
+	/// Start, on its scripts. Scene 1 is the stage screen, 10 to 30 a stage's track with the
+	/// on-screen arrows.
 	/// </summary>
 	public void LoadScene(int scene)
 	{
@@ -58,6 +63,15 @@ public class Host
 		}
 		else if (scene >= 10 && scene <= 30)
 		{
+			for (int i = 0; i < arrows.Length; i++)
+			{
+				GameObject image = Add(arrows[i].Name);
+				GUITexture texture = (GUITexture)image.AddComponent(typeof(GUITexture));
+				texture.texture = new Texture();
+				texture.texture.name = image.name;
+				texture.pixelInset = arrowPlaces[i];
+				image.AddComponent(arrows[i]);
+			}
 			GameObject body = Add("PlayerCar_SUBARU");
 			body.AddComponent(typeof(Rigidbody));
 			body.AddComponent(typeof(Collider));
@@ -186,7 +200,7 @@ public class Host
 		output.WriteLine(line + " turn " + car.transform.eulerAngles.z + " force " + car.GetComponent<Rigidbody>().force);
 	}
 
-	/// <summary>Carries out one line of input: tap, key, release, wheels, pass or frames.</summary>
+	/// <summary>Carries out one line of input: tap, touch, lift, key, release, wheels, pass or frames.</summary>
 	public void Command(string line)
 	{
 		string[] word = line.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
@@ -196,6 +210,16 @@ public class Host
 		if (word.Length == 3 && word[0] == "tap" && numbers)
 		{
 			GUI.tap = new Vector2(x, y);
+		}
+		else if (word.Length == 3 && word[0] == "touch" && numbers)
+		{
+			Touch touch = new Touch();
+			touch.position = new Vector2(x, Screen.height - y);
+			Input.touches.Add(touch);
+		}
+		else if (word.Length == 1 && word[0] == "lift")
+		{
+			Input.touches.Clear();
 		}
 		else if (word.Length == 3 && word[0] == "wheels" && numbers)
 		{

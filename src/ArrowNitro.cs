@@ -5,7 +5,12 @@ using UnityEngine;
 /// The on-screen nitro arrow: 1 while it is held, read by the car to start a burst.
 /// </summary>
 [Serializable]
-public class ArrowNitro : MonoBehaviour
+public class ArrowNitro : Arrow
 {
 	[NonSerialized] public static float PressNITRO;
+
+	public virtual void Update()
+	{
+		PressNITRO = Touched();
+	}
 }

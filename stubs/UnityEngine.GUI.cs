@@ -111,6 +111,19 @@ namespace UnityEngine
 		public Material material = new Material();
 	}
 
+	/// <summary>An image on the screen; nothing is drawn, it only answers whether a point is on it.</summary>
+	public class GUITexture : Behaviour
+	{
+		public Texture texture;
+		/// <summary>Its rectangle on the screen, in pixels from the bottom-left corner.</summary>
+		public Rect pixelInset;
+
+		public bool HitTest(Vector3 screenPosition)
+		{
+			return pixelInset.Contains(new Vector2(screenPosition.x, screenPosition.y));
+		}
+	}
+
 	public struct Rect
 	{
 		public float x;

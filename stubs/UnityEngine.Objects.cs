@@ -100,6 +100,11 @@ namespace UnityEngine
 			get { return GetComponent<AudioSource>(); }
 		}
 
+		public GUITexture guiTexture
+		{
+			get { return GetComponent<GUITexture>(); }
+		}
+
 		public T GetComponent<T>() where T : Component
 		{
 			return gameObject.GetComponent<T>();

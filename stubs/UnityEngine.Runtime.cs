@@ -23,6 +23,18 @@ namespace UnityEngine
 	{
 		/// <summary>The keys that the host holds down.</summary>
 		public static HashSet<string> held = new HashSet<string>();
+		/// <summary>The fingers that the host holds on the screen.</summary>
+		public static List<Touch> touches = new List<Touch>();
+
+		public static int touchCount
+		{
+			get { return touches.Count; }
+		}
+
+		public static Touch GetTouch(int index)
+		{
+			return touches[index];
+		}
 
 		public static bool GetKey(string name)
 		{
@@ -39,6 +51,12 @@ namespace UnityEngine
 		{
 			return GetKey(name) ? 1 : 0;
 		}
+	}
+
+	public struct Touch
+	{
+		/// <summary>In pixels from the bottom-left corner of the screen.</summary>
+		public Vector2 position;
 	}
 
 	public static class Application
@@ -83,6 +101,11 @@ namespace UnityEngine
 		{
 			this.x = x;
 			this.y = y;
+		}
+
+		public static implicit operator Vector3(Vector2 v)
+		{
+			return new Vector3(v.x, v.y, 0);
 		}
 	}
 

@@ -23,11 +23,6 @@ static class Play
 		JSelectMenu.PioJeepExo = 0;
 		JSelectMenu.LiteOrFull = 0;
 		JSelectMenu.AllLevelUnLockAndMoneyButton = 0;
-		ArrowLEFT.PressLEFT = 0;
-		ArrowRIGHT.PressRIGHT = 0;
-		ArrowUP.PressUP = 0;
-		ArrowDOWN.PressDOWN = 0;
-		ArrowNitro.PressNITRO = 0;
 		return new Host(screen);
 	}
 

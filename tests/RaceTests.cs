@@ -120,7 +120,7 @@ public class RaceTests
 	}
 
 	[Fact]
-	public void NitroButtonComesWithThePurchaseAndTheArrowFlagGivesABurst()
+	public void NitroButtonComesWithThePurchaseAndTheNitroArrowGivesABurst()
 	{
 		Host host = Play.Race();
 		Play.Do(host, "frames 1");
@@ -130,8 +130,8 @@ public class RaceTests
 		Play.Tap(host, "Nitro");
 		Assert.Contains("force (-40, -55, 0)", Play.Do(host, "frames 50"));
 		Assert.Contains("force (0, -55, 0)", Play.Do(host, "frames 10"));
-		ArrowNitro.PressNITRO = 1;
-		Assert.Contains("force (-40, -55, 0)", Play.Do(host, "frames 1"));
+		Assert.Contains("force (-40, -55, 0)", Play.Do(host, "touch 750 330", "frames 1"));
+		Assert.Contains("force (0, -55, 0)", Play.Do(host, "lift", "frames 56"));
 	}
 
 	[Fact]
@@ -218,16 +218,16 @@ public class RaceTests
 	}
 
 	[Fact]
-	public void AHeldKeyWinsOverTheArrowFlagsWhichAreCopiedOtherwise()
+	public void AHeldKeyWinsOverTheOnScreenArrowsWhichDriveOtherwise()
 	{
 		Host host = Play.Race();
-		ArrowUP.PressUP = 1;
-		ArrowLEFT.PressLEFT = 1;
-		ArrowRIGHT.PressRIGHT = 1;
-		Play.Do(host, "key down", "frames 1");
+		Play.Do(host, "wheels 100 2000", "frames 310", "touch 750 420", "touch 50 420", "touch 140 420", "key down", "frames 1");
 		Assert.Equal(new float[] { 0, 1, 0, 0 }, new[] { host.car.UP, host.car.DOWN, host.car.LEFT, host.car.RIGHT });
-		Play.Do(host, "release down", "frames 1");
-		Assert.Equal(new float[] { 1, 0, 1, 1 }, new[] { host.car.UP, host.car.DOWN, host.car.LEFT, host.car.RIGHT });
+		Play.Do(host, "release down", "lift", "touch 750 420", "touch 50 420", "frames 1");
+		Assert.Equal(new float[] { 1, 0, 1, 0 }, new[] { host.car.UP, host.car.DOWN, host.car.LEFT, host.car.RIGHT });
+		Assert.Matches("wheels (2900[0-9.]*/0 ){4}turn [1-9][0-9.]+ ", Play.Do(host, "frames 30"));
+		Play.Do(host, "lift", "touch 140 420", "touch 660 420", "frames 1");
+		Assert.Equal(new float[] { 0, 1, 0, 1 }, new[] { host.car.UP, host.car.DOWN, host.car.LEFT, host.car.RIGHT });
 	}
 
 	[Fact]
