@@ -709,8 +709,9 @@ public class PlayerCar_SUBARU : MonoBehaviour
 
 					PauseMenu = 0;
 					Time.timeScale = 1.0f;
-					// NEXT moves to the following track and reloads the race scene.
-					JSelectMenu.PistaSelect += 1;
+					// NEXT moves to the following track, up to the edition's last (12 lite, 21
+					// full), and opens its stage screen.
+					if (JSelectMenu.PistaSelect < (JSelectMenu.LiteOrFull == 1 ? 21 : 12)) JSelectMenu.PistaSelect += 1;
 					Application.LoadLevel(1);
 				}
 			}
@@ -1810,23 +1811,22 @@ public class PlayerCar_SUBARU : MonoBehaviour
 			CarAudio.pitch = Mathf.Abs(GkaziSound / 4.2f) + 0.9f + ProsthetoSound + NitroSound;
 		}
 		
-		// Torque halves once per step while any wheel collider is null. Because EngineTorque is
-		// reassigned each time, it keeps shrinking step after step.
+		// The working torque is half the engine torque while any wheel collider is null.
 		if (FrontLeftWheel == null)
 		{
-			EngineTorque = EngineTorque / 2;
+			Prosorina_EngineTorque = EngineTorque / 2;
 		}
 		else if (FrontRightWheel == null)
 		{
-			EngineTorque = EngineTorque / 2;
+			Prosorina_EngineTorque = EngineTorque / 2;
 		}
 		else if (RealLeftWheel == null)
 		{
-			EngineTorque = EngineTorque / 2;
+			Prosorina_EngineTorque = EngineTorque / 2;
 		}
 		else if (RealRightWheel == null)
 		{
-			EngineTorque = EngineTorque / 2;
+			Prosorina_EngineTorque = EngineTorque / 2;
 		}
 		
 		// After the finish, when the car has nearly stopped, the sound throttle is drawn back
@@ -2130,8 +2130,8 @@ public class PlayerCar_SUBARU : MonoBehaviour
 				}
 			}
 
-			// The torque used for next step's throttle follows EngineTorque, so the halving for
-			// missing wheels reaches the drive one step later.
+			// The working torque goes back to EngineTorque after each step's drive, so the halving
+			// lasts only while a wheel is missing.
 			Prosorina_EngineTorque = EngineTorque;
 			
 			// With zero or negative throttle, the motor torque is written again for wheels not

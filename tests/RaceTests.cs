@@ -106,8 +106,9 @@ public class RaceTests
 		Assert.True(host.car.RodaFL == null && host.car.FrontLeftWheel == null && host.car.RealRightWheel == null);
 		Assert.Contains("wheels - - - -", screen);
 		float torque = host.car.EngineTorque;
-		Play.Do(host, "frames 1");
-		Assert.Equal(torque / 2, host.car.EngineTorque);
+		Play.Do(host, "frames 5");
+		Assert.Equal(torque, host.car.EngineTorque);
+		Assert.Equal(torque / 2 * host.car.GetGkazi, host.car.throttle);
 	}
 
 	[Fact]
@@ -185,6 +186,16 @@ public class RaceTests
 		Assert.Contains("load 1", screen);
 		Assert.Equal(2, JSelectMenu.PistaSelect);
 		Assert.Equal(2, JSelectMenu.PosesPistesExo);
+		// NEXT stays on the edition's last stage: 12 lite, 21 full.
+		foreach (int stage in new[] { 12, 21 })
+		{
+			host = Lap(stage, "99:99.99", "99:99.99", "01:30.00", 500);
+			JSelectMenu.LiteOrFull = stage / 21;
+			Play.Tap(host, "NEXT");
+			Play.Do(host, "frames 1");
+			Assert.Equal(stage, JSelectMenu.PistaSelect);
+			Assert.True(Play.Drawn("ButtonRaceTexture"));
+		}
 	}
 
 	[Fact]
