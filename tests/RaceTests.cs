@@ -190,7 +190,7 @@ public class RaceTests
 		foreach (int stage in new[] { 12, 21 })
 		{
 			host = Lap(stage, "99:99.99", "99:99.99", "01:30.00", 500);
-			JSelectMenu.LiteOrFull = stage / 21;
+			JSelectMenu.LiteOrFull = stage == 21 ? 1 : 0;
 			Play.Tap(host, "NEXT");
 			Play.Do(host, "frames 1");
 			Assert.Equal(stage, JSelectMenu.PistaSelect);
